@@ -4,7 +4,6 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
-using MedProdToolCassette.XMLFiles;
 using MedProdToolCassette.Properties;
 using DevComponents.DotNetBar;
 using System.Reflection;
