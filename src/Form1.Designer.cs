@@ -45,6 +45,10 @@ namespace MedProdToolCassette
             this.textBoxXTechAutoloader = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.buttonXFinalCheckAutoloader = new DevComponents.DotNetBar.ButtonX();
             this.panelExStep8FinalCheckAutloader = new DevComponents.DotNetBar.PanelEx();
+            this.buttonXRefreshLoop = new DevComponents.DotNetBar.ButtonX();
+            this.buttonX2 = new DevComponents.DotNetBar.ButtonX();
+            this.buttonXRefreshLoop2Start = new DevComponents.DotNetBar.ButtonX();
+            this.buttonXRefreshLoop2End = new DevComponents.DotNetBar.ButtonX();
             this.SuspendLayout();
             // 
             // panelExStep1FW
@@ -348,6 +352,20 @@ namespace MedProdToolCassette
             this.buttonXSubmit.Text = "Submit";
             this.buttonXSubmit.Click += new System.EventHandler(this.buttonXSubmit_Click);
             // 
+            // backgroundWorkerRunLoop
+            // 
+            this.backgroundWorkerRunLoop.WorkerReportsProgress = true;
+            this.backgroundWorkerRunLoop.WorkerSupportsCancellation = true;
+            this.backgroundWorkerRunLoop.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorkerRunLoop_DoWork);
+            this.backgroundWorkerRunLoop.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.backgroundWorkerRunLoop_ProgressChanged);
+            // 
+            // backgroundWorkerRunLoop2
+            // 
+            this.backgroundWorkerRunLoop2.WorkerReportsProgress = true;
+            this.backgroundWorkerRunLoop2.WorkerSupportsCancellation = true;
+            this.backgroundWorkerRunLoop2.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorkerRunLoop2_DoWork);
+            this.backgroundWorkerRunLoop2.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.backgroundWorkerRunLoop2_ProgressChanged);
+            // 
             // buttonXSetupAutoloader
             // 
             this.buttonXSetupAutoloader.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
@@ -445,11 +463,67 @@ namespace MedProdToolCassette
             this.panelExStep8FinalCheckAutloader.Style.GradientAngle = 90;
             this.panelExStep8FinalCheckAutloader.TabIndex = 22;
             // 
+            // buttonXRefreshLoop
+            // 
+            this.buttonXRefreshLoop.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.buttonXRefreshLoop.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.buttonXRefreshLoop.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.buttonXRefreshLoop.Location = new System.Drawing.Point(13, 728);
+            this.buttonXRefreshLoop.Name = "buttonXRefreshLoop";
+            this.buttonXRefreshLoop.Size = new System.Drawing.Size(88, 40);
+            this.buttonXRefreshLoop.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.buttonXRefreshLoop.TabIndex = 23;
+            this.buttonXRefreshLoop.Text = "Loop 1 Start";
+            this.buttonXRefreshLoop.Click += new System.EventHandler(this.buttonXRefreshLoop_Click);
+            // 
+            // buttonX2
+            // 
+            this.buttonX2.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.buttonX2.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.buttonX2.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.buttonX2.Location = new System.Drawing.Point(112, 728);
+            this.buttonX2.Name = "buttonX2";
+            this.buttonX2.Size = new System.Drawing.Size(88, 40);
+            this.buttonX2.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.buttonX2.TabIndex = 24;
+            this.buttonX2.Text = "Loop 1 Stop";
+            this.buttonX2.Click += new System.EventHandler(this.buttonX2_Click);
+            // 
+            // buttonXRefreshLoop2Start
+            // 
+            this.buttonXRefreshLoop2Start.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.buttonXRefreshLoop2Start.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.buttonXRefreshLoop2Start.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.buttonXRefreshLoop2Start.Location = new System.Drawing.Point(211, 728);
+            this.buttonXRefreshLoop2Start.Name = "buttonXRefreshLoop2Start";
+            this.buttonXRefreshLoop2Start.Size = new System.Drawing.Size(88, 40);
+            this.buttonXRefreshLoop2Start.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.buttonXRefreshLoop2Start.TabIndex = 25;
+            this.buttonXRefreshLoop2Start.Text = "Loop 2 Start";
+            this.buttonXRefreshLoop2Start.Click += new System.EventHandler(this.buttonXRefreshLoop2Start_Click);
+            // 
+            // buttonXRefreshLoop2End
+            // 
+            this.buttonXRefreshLoop2End.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.buttonXRefreshLoop2End.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.buttonXRefreshLoop2End.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.buttonXRefreshLoop2End.Location = new System.Drawing.Point(310, 728);
+            this.buttonXRefreshLoop2End.Name = "buttonXRefreshLoop2End";
+            this.buttonXRefreshLoop2End.Size = new System.Drawing.Size(88, 40);
+            this.buttonXRefreshLoop2End.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.buttonXRefreshLoop2End.TabIndex = 26;
+            this.buttonXRefreshLoop2End.Text = "Loop 2 Stop";
+            this.buttonXRefreshLoop2End.Click += new System.EventHandler(this.buttonXRefreshLoop2End_Click);
+            // 
             // Form1
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(801, 731);
+            this.ClientSize = new System.Drawing.Size(801, 780);
+            this.Controls.Add(this.buttonXRefreshLoop2End);
+            this.Controls.Add(this.buttonXRefreshLoop2Start);
+            this.Controls.Add(this.buttonX2);
+            this.Controls.Add(this.buttonXRefreshLoop);
             this.Controls.Add(this.panelExStep8FinalCheckAutloader);
             this.Controls.Add(this.buttonXFinalCheckAutoloader);
             this.Controls.Add(this.textBoxXCommentsAutoloader);
@@ -516,5 +590,9 @@ namespace MedProdToolCassette
         private DevComponents.DotNetBar.Controls.TextBoxX textBoxXTechAutoloader;
         private DevComponents.DotNetBar.ButtonX buttonXFinalCheckAutoloader;
         private DevComponents.DotNetBar.PanelEx panelExStep8FinalCheckAutloader;
+        private DevComponents.DotNetBar.ButtonX buttonXRefreshLoop;
+        private DevComponents.DotNetBar.ButtonX buttonX2;
+        private DevComponents.DotNetBar.ButtonX buttonXRefreshLoop2Start;
+        private DevComponents.DotNetBar.ButtonX buttonXRefreshLoop2End;
     }
 }
