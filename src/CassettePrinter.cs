@@ -897,9 +897,8 @@ namespace MedProdToolCassette
       // The list is cleared first, so it only ever holds the errors from the latest record.
       SystemError.Clear();
 
-      // Bits 0..13 each map to one error. Any value above 0x2000 also adds UnknownError, so 0x2001
-      // lists DoorMovementError, HeadLifterError and UnknownError, and 0x4000 lists UnknownError
-      // alone.
+      // Bits 0..13 each map to one error. Any bit past bit 13 adds UnknownError, so 0x2001 lists
+      // HeadLifterError and DoorMovementError, and 0x4000 lists UnknownError alone.
       if ((bError & 0x0001) > 0)        // bit 0
         SystemError.Add(SPSystemErrors.HeadLifterError);
 
@@ -942,7 +941,7 @@ namespace MedProdToolCassette
       if ((bError & 0x2000) > 0)        // bit 13
         SystemError.Add(SPSystemErrors.DoorMovementError);
 
-      if (bError > 0x2000)
+      if (bError > 0x3FFF)
         SystemError.Add(SPSystemErrors.UnknownError);
     }
 
@@ -989,9 +988,9 @@ namespace MedProdToolCassette
       if ((bError & 0x1000) > 0)        // bit 12
         RobotError.Add(RobotErrors.CassetteLost);
 
-      // Bits 0..12 are known. Any value above 0x1000 adds Unknown and is logged, so 0x1001 reports
-      // CassetteLost, ArmFlipper and Unknown.
-      if (bError > 0x1000)
+      // Bits 0..12 are known. Any bit past bit 12 adds Unknown and is logged, so 0x1001 reports
+      // ArmFlipper and CassetteLost only.
+      if (bError > 0x1FFF)
       {
         RobotError.Add(RobotErrors.Unknown);
         _trace.LogMsg("Unknown RobotError: " + bError);
@@ -1167,6 +1166,7 @@ namespace MedProdToolCassette
                   // The checksum text is read straight from bytes 24..27, which is where FChecksum
                   // sits after the 8 header bytes and the 16-byte VersionDate.
                   FWChksum = Encoding.ASCII.GetString(readBuffer, 24, 4);
+                  ErrorBytes = _cassettePrinterStatus.ErrorFlag;
                   ProcessErrorByte(_cassettePrinterStatus.ErrorFlag);
                   ProcessRobotErrors(_cassettePrinterStatus.RobotErrors);
                   // Byte 5 is the RecordNo field of the struct.
@@ -1389,6 +1389,7 @@ namespace MedProdToolCassette
                 RecordNum = bytes[5];
                 FWVersion = new String(_cassettePrinterStatus.VersionDate);
                 FWChksum = Encoding.ASCII.GetString(bytes,24,4);
+                ErrorBytes = _cassettePrinterStatus.ErrorFlag;
                 ProcessErrorByte(_cassettePrinterStatus.ErrorFlag);
                 ProcessRobotErrors(_cassettePrinterStatus.RobotErrors);
                 if (_cassettePrinterStatus.SystemStatus == 0x42)

@@ -397,9 +397,7 @@ namespace MedProdToolCassette
                 }
             }
             string endOfFW;
-            // This line always carries the bold and line-break tags, even when plain text is asked
-            // for. The saved unit report therefore begins with these tags.
-            retString += "<b>OEM Model:  " + oemName + "  (" + _cassettePrinter.Status.OEMID + ")</b><br/>";
+            retString += boldStart + "OEM Model:  " + oemName + "  (" + _cassettePrinter.Status.OEMID + ")" + boldEnd + NewLine;
             
             // The printer's own status block comes before the firmware checks, in the same markup
             // mode.
@@ -1433,7 +1431,7 @@ namespace MedProdToolCassette
                             {
                                 SPSystemErrors newErr = (SPSystemErrors) _cassettePrinter.SystemError[0];
                                 if (newErr == SPSystemErrors.PaperOut)
-                                        failMarkupStart = "Please insert a new cassete then click the cassette button </br>";
+                                        failMarkupStart = "Please insert a new cassete then click the cassette button <br/>";
 
                             }
                             else
@@ -1693,7 +1691,7 @@ namespace MedProdToolCassette
         }
 
         /// <summary>
-        /// Uses the same step test as the printer final check. Answering No marks the printer
+        /// Uses the same step test as the printer final check. Answering No marks the autoloader
         /// final-check panel as failed.
         /// </summary>
         private void buttonXFinalCheckAutoloader_Click(object sender, EventArgs e)
@@ -1707,7 +1705,7 @@ namespace MedProdToolCassette
                 DialogResult dr = MessageBox.Show("Not all steps were complete.  Are you sure you want to continue?", "Notice", MessageBoxButtons.YesNo);
                 if (dr == DialogResult.No)
                 {
-                    panelExStep7FinalCheck.Style.BackgroundImage = fail;
+                    panelExStep8FinalCheckAutloader.Style.BackgroundImage = fail;
                     return;
                 }
             }
