@@ -23,7 +23,7 @@ namespace MedProdToolCassette
         private DateTime startTime;
         private XMLOemTable OemTable;
         private string dataPath;
-        private FormSetupAutoloader.HopperCalibrations _hopperCalibration;
+        private FormSetupAutoloader.HopperCalibrations _hopperCalibration = new FormSetupAutoloader.HopperCalibrations();
 
         public Form1()
         {
