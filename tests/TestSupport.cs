@@ -88,7 +88,8 @@ namespace MedProdToolCassette.Tests
   /// <summary>
   /// Plays the technician at the dialogs a click opens: each message box is read and answered
   /// (with the next scripted answer, else OK), and each scripted dialog is handled when it is on
-  /// top. A Windows Forms timer does this from inside the modal loops.
+  /// top. A Windows Forms timer does this from inside the modal loops; a dialog's step runs from
+  /// the message loop, so that the timer can go on answering the boxes the step opens.
   /// </summary>
   internal class Technician
   {
@@ -117,6 +118,9 @@ namespace MedProdToolCassette.Tests
         action();
         timer.Stop();
       }
+      // The program leaves the dialogs it showed to the finalizer, which can't close windows.
+      foreach (Form form in _answered)
+        form.Dispose();
       Assert.Empty(_steps);
     }
 
@@ -131,7 +135,8 @@ namespace MedProdToolCassette.Tests
       if (_steps.Count > 0 && _steps.Peek().Key == top.GetType().Name)
       {
         _answered.Add(top);
-        _steps.Dequeue().Value(top);
+        Action<Form> step = _steps.Dequeue().Value;
+        top.BeginInvoke((Action)(() => step(top)));
       }
       else if (box)
       {
