@@ -10,7 +10,7 @@ namespace PatternTool
 {
   public static class DirectUSBCommunication
   {
-    public static string DeviceFolder
+    private static string DeviceFolder
     {
       get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "usb"); }
     }
