@@ -58,7 +58,11 @@ namespace PatternTool
     {
       FileStream stream = new FileStream(devicePath, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
       GC.SuppressFinalize(stream);
-      return stream.SafeFileHandle;
+      // The stream's own handle need not own the file (under Mono it does not), so the handle
+      // handed back takes the file over and closes it when disposed.
+      SafeFileHandle streamHandle = stream.SafeFileHandle;
+      GC.SuppressFinalize(streamHandle);
+      return new SafeFileHandle(streamHandle.DangerousGetHandle(), true);
     }
   }
 }
