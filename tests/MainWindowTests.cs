@@ -246,6 +246,8 @@ namespace MedProdToolCassette.Tests
       Assert.Equal("", Ui.Get<Control>(Form, "textBoxXSerialNum").Text);
       Assert.Equal(DateTime.MinValue, Ui.Get<DateTime>(Form, "startTime"));
       Assert.Equal("Bo", Properties.Settings.Default.LastTech);
+      Properties.Settings.Default.Reload();
+      Assert.Equal("Bo", Properties.Settings.Default.LastTech);
     }
 
     [Theory]
