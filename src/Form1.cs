@@ -275,12 +275,10 @@ namespace MedProdToolCassette
             logStr += _cassettePrinter.Status.HeadVoltageHigh.ToString() + ",";
 
             hdrStr += "RibbonYellowLEDCal,";
-            // YellowValue and BlueValue are written twice, here and again further down under the
-            // ribbon value headers. Both pairs of columns always hold the same number.
-            logStr += _cassettePrinter.Status.YellowValue.ToString() + ",";
+            logStr += _cassettePrinter.Status.RibbonYelCalibration.ToString() + ",";
 
             hdrStr += "RibbonBlueLEDCal,";
-            logStr += _cassettePrinter.Status.BlueValue.ToString() + ",";
+            logStr += _cassettePrinter.Status.RibbonBlueCalibration.ToString() + ",";
 
             hdrStr += "SupplyPWMValue,";
             logStr += _cassettePrinter.Status.SupplyMotorPWM.ToString() + ",";

@@ -16,6 +16,7 @@ namespace MedProdToolCassette.Tests
     // Offsets in the status record.
     internal const int ModelNo = 6, VersionDate = 8, ErrorFlag = 28, CoverStatus = 34, SetupError = 35, RibbonType = 59;
     internal const int BlueCalibration = 53, SystemStatus = 54, HeadResistance = 71, RobotBusyFlag = 172;
+    internal const int YellowCalibration = 52, YellowValue = 79, BlueValue = 81;
 
     [Fact]
     public void Start_ShowsTheCheckReportAndTheAutoloaderControls()
@@ -199,7 +200,7 @@ namespace MedProdToolCassette.Tests
       string units = Path.Combine(Device.Folder, "ReportsAutoloader", "Units");
       if (Directory.Exists(Path.Combine(Device.Folder, "ReportsAutoloader")))
         Directory.Delete(Path.Combine(Device.Folder, "ReportsAutoloader"), true);
-      Open();
+      Open(r => { r[YellowCalibration] = 92; r[BlueCalibration] = 131; r[YellowValue] = 71; r[BlueValue] = 73; });
       Ui.Get<Control>(Form, "textBoxXTech").Text = "Ann";
       Ui.Get<Control>(Form, "textBoxXTechAutoloader").Text = "Ann";
       for (int unit = 0; unit < 2; unit++)
@@ -227,6 +228,8 @@ namespace MedProdToolCassette.Tests
       Assert.StartsWith("Serial#,DateTime,Tech,Model,", log[0]);
       Assert.StartsWith("SN12345678,", log[2]);
       Assert.EndsWith(",AL12345678901,Ann,", log[2]);
+      string[] columns = log[0].Split(','), values = log[2].Split(',');
+      Assert.Equal(new[] { "92", "131", "71", "73" }, new[] { "RibbonYellowLEDCal", "RibbonBlueLEDCal", "YelRibbonValue", "BlueRibbonValue" }.Select(c => values[Array.IndexOf(columns, c)]));
       Assert.Equal(Device.Frame(0x1b, 0x04, 0x16), Device.Sent().Skip(Device.Sent().Length - 8));
       Assert.Equal("", Ui.Get<Control>(Form, "textBoxXSerialNum").Text);
       Assert.False(Ui.Get<Control>(Form, "buttonXSubmit").Visible);
