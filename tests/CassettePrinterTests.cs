@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using Xunit;
+using static MedProdToolCassette.Tests.Record;
 
 namespace MedProdToolCassette.Tests
 {
@@ -10,8 +11,6 @@ namespace MedProdToolCassette.Tests
   /// </summary>
   public class CassettePrinterTests
   {
-    private const int ErrorFlag = 28, CoverStatus = 34, SetupError = 35, SystemStatus = 54, RibbonType = 59, RibbonPanels = 69;
-    private const int RobotErrors = 157, Bin1Count = 160, RobotBusyFlag = 172;
     private readonly CassettePrinter _printer = CassettePrinter.Instance;
 
     public CassettePrinterTests()
@@ -134,7 +133,7 @@ namespace MedProdToolCassette.Tests
     [InlineData(0x2000, "Unknown")]
     public void RobotErrorBits_ListOnlyKnownErrors_AndUnknownPastBit12(int flag, string expected)
     {
-      Device.Plug(r => Device.Word(r, RobotErrors, flag));
+      Device.Plug(r => Device.Word(r, Record.RobotErrors, flag));
       Assert.True(_printer.GetStatus(3, _printer));
       Assert.Equal(expected, string.Join(" ", _printer.RobotError.ToArray()));
     }

@@ -5,6 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using DevComponents.Editors;
 using Xunit;
+using static MedProdToolCassette.Tests.Record;
 
 namespace MedProdToolCassette.Tests
 {
@@ -13,11 +14,6 @@ namespace MedProdToolCassette.Tests
   /// </summary>
   public class MainWindowTests : MainWindowTest
   {
-    // Offsets in the status record.
-    internal const int ModelNo = 6, VersionDate = 8, ErrorFlag = 28, CoverStatus = 34, SetupError = 35, RibbonType = 59;
-    internal const int BlueCalibration = 53, SystemStatus = 54, HeadResistance = 71, RobotBusyFlag = 172;
-    internal const int YellowCalibration = 52, YellowValue = 79, BlueValue = 81;
-
     [Fact]
     public void Start_ShowsTheCheckReportAndTheAutoloaderControls()
     {

@@ -2,13 +2,12 @@ using System.Linq;
 using System.Windows.Forms;
 using DevComponents.Editors;
 using Xunit;
+using static MedProdToolCassette.Tests.Record;
 
 namespace MedProdToolCassette.Tests
 {
   public class SetupAutoloaderTests : MainWindowTest
   {
-    private const int HopperCenters = 184, RobotStatus = 183, RobotErrors = 157;
-
     /// <summary>
     /// Step 7 as the technician runs it: the dialog's set-and-move, +/-, pick, bin offset
     /// calibration, factory defaults and bin 1 to 4 test, then the answer marks the step.
@@ -69,7 +68,7 @@ namespace MedProdToolCassette.Tests
     public void BinOffsetCalibration_FailsOnARobotError()
     {
       Setting("LocalMode", true);
-      Device.Plug(r => Device.Word(r, RobotErrors, 0x0008));
+      Device.Plug(r => Device.Word(r, Record.RobotErrors, 0x0008));
       using (FormSetupAutoloader dialog = new FormSetupAutoloader())
       {
         dialog.Show();

@@ -12,6 +12,17 @@ using Xunit;
 namespace MedProdToolCassette.Tests
 {
   /// <summary>
+  /// Offsets of the fields the tests change in the 208-byte status record.
+  /// </summary>
+  internal static class Record
+  {
+    public const int ModelNo = 6, VersionDate = 8, ErrorFlag = 28, CoverStatus = 34, SetupError = 35;
+    public const int YellowCalibration = 52, BlueCalibration = 53, SystemStatus = 54, RibbonType = 59, RibbonPanels = 69;
+    public const int HeadResistance = 71, YellowValue = 79, BlueValue = 81;
+    public const int RobotErrors = 157, Bin1Count = 160, RobotBusyFlag = 172, RobotStatus = 183, HopperCenters = 184;
+  }
+
+  /// <summary>
   /// The printer as the program sees it: a device file in "usb" beside the program holding the
   /// 208-byte status record, with everything sent appended at its end.
   /// </summary>
