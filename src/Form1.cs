@@ -1159,11 +1159,13 @@ namespace MedProdToolCassette
 
         /// <summary>
         /// After the model dialog closes, there is a three-second pause before polling. Polling
-        /// stops once the printer reports idle, or after 10 busy reads about a second apart.
+        /// stops once the printer reports idle, or after 10 busy or failed reads about a second
+        /// apart.
         /// </summary>
         private void buttonXStep2_Click(object sender, EventArgs e)
         {
             int tries = 10;
+            bool rc = false;
 
             var modelForm = new FormSetModel();
             modelForm.ShowDialog();
@@ -1171,7 +1173,7 @@ namespace MedProdToolCassette
             Thread.Sleep(3000);
             while (true)
             {
-                bool rc = false;
+                rc = false;
                 if (Settings.Default.NewMethodForStatus) rc = _cassettePrinter.GetStatus(3, _cassettePrinter);
                 else rc = _cassettePrinter.Refresh(2,100);
                 if (rc)
@@ -1180,18 +1182,17 @@ namespace MedProdToolCassette
                     {
                         break;
                     }
-                    // Tries are counted only on reads that succeed while the printer is still
-                    // busy. Failed reads repeat at once without a pause.
-                    if (tries-- <= 0)
-                        break;
-                    else
-                        Thread.Sleep(1000);
                 }
+                // Tries are counted on busy and on failed reads alike, each after a pause.
+                if (tries-- <= 0)
+                    break;
+                else
+                    Thread.Sleep(1000);
             }
 
-            // The step passes on any non-zero model number. It does not look at whether the
-            // printer reached idle or which model was set.
-            if (_cassettePrinter.Status.ModelNo != 0)
+            // The step passes on any non-zero model number from a read that succeeded. It does not
+            // look at whether the printer reached idle or which model was set.
+            if (rc && _cassettePrinter.Status.ModelNo != 0)
                 panelExStep2OEMMode.Style.BackgroundImage = pass;
             else
                 panelExStep2OEMMode.Style.BackgroundImage = fail;
@@ -1280,6 +1281,13 @@ namespace MedProdToolCassette
                             return;
                         }
                     }
+                }
+                else
+                {
+                    // The printer does not answer: the step fails instead of asking again.
+                    panelExStep3RibbonEncoderCal.Style.BackgroundImage = fail;
+                    UpdateUI("");
+                    return;
                 }
             }
         }
@@ -1401,6 +1409,13 @@ namespace MedProdToolCassette
                             Thread.Sleep(5000);
                         }
                     }
+                }
+                else
+                {
+                    // The printer does not answer: the step fails instead of asking again.
+                    panelExStep4RibbonSensorCal.Style.BackgroundImage = fail;
+                    UpdateUI("");
+                    return;
                 }
             }
         }
@@ -1592,9 +1607,10 @@ namespace MedProdToolCassette
 
         private void buttonXRefreshLoop_Click(object sender, EventArgs e)
         {
-            // Starting a worker that is already running throws, so each loop must be stopped
-            // before it is started again.
-            backgroundWorkerRunLoop.RunWorkerAsync();
+            // Starting a worker that is already running throws, so a loop that runs is left as it
+            // is.
+            if (!backgroundWorkerRunLoop.IsBusy)
+                backgroundWorkerRunLoop.RunWorkerAsync();
         }
         private void buttonX2_Click(object sender, EventArgs e) //stop
         {
@@ -1655,7 +1671,8 @@ namespace MedProdToolCassette
         }
         private void buttonXRefreshLoop2Start_Click(object sender, EventArgs e)
         {
-            backgroundWorkerRunLoop2.RunWorkerAsync();
+            if (!backgroundWorkerRunLoop2.IsBusy)
+                backgroundWorkerRunLoop2.RunWorkerAsync();
         }
 
         private void buttonXRefreshLoop2End_Click(object sender, EventArgs e)

@@ -68,7 +68,7 @@ namespace MedProdToolCassette.Tests
     }
 
     [Fact]
-    public void Step2_SetsTheCheckFileModelWithTheChosenOem()
+    public void Step2_SetsTheCheckFileModelWithTheChosenOem_AndGivesUpOnAPrinterThatDoesNotAnswer()
     {
       Open();
       int sentWithoutOem = -1;
@@ -85,10 +85,15 @@ namespace MedProdToolCassette.Tests
       Assert.Equal(0, sentWithoutOem);
       Assert.Equal(Device.Frame(0x1b, 0x04, 0x17, 5, 2), Device.Sent());
       Assert.True(Ui.Passed(Form, "panelExStep2OEMMode"));
+
+      File.Delete(Device.File);
+      TimeSpan took = Ui.Timed(() => new Technician().At<FormSetModel>(f => f.Close()).Run(() => Ui.Click(Form, "buttonXStep2")), 25000, () => Device.Plug());
+      Assert.InRange(took.TotalSeconds, 13, 20);
+      Assert.True(Ui.Failed(Form, "panelExStep2OEMMode"));
     }
 
     [Fact]
-    public void Step3_AsksForTheBlankHub_AndFailsOnASetupError()
+    public void Step3_AsksForTheBlankHub_AndFailsOnASetupErrorOrAPrinterThatDoesNotAnswer()
     {
       Open();
       new Technician().Answer(DialogResult.Cancel).Run(() => Ui.Click(Form, "buttonXStep3"));
@@ -102,10 +107,18 @@ namespace MedProdToolCassette.Tests
       Assert.Equal(Device.Frame(0x1b, 0x04, 0x1a), Device.Sent());
       Assert.Equal(new[] { "Error in Sensor Calibration: SupplyMotorRunningSlow" }, tech.Messages);
       Assert.True(Ui.Failed(Form, "panelExStep3RibbonEncoderCal"));
+
+      Ui.Get<DevComponents.DotNetBar.PanelEx>(Form, "panelExStep3RibbonEncoderCal").Style.BackgroundImage = null;
+      File.Delete(Device.File);
+      Technician unanswered = new Technician();
+      TimeSpan took = Ui.Timed(() => unanswered.Run(() => Ui.Click(Form, "buttonXStep3")), 5000, () => Device.Plug(r => { r[RibbonType] = 0; r[SetupError] = 0x06; }));
+      Assert.True(took.TotalSeconds < 5);
+      Assert.Empty(unanswered.Messages);
+      Assert.True(Ui.Failed(Form, "panelExStep3RibbonEncoderCal"));
     }
 
     [Fact]
-    public void Step4_CalibratesTheRibbonSensor_AndFailsAnLedReadingAtItsLimit()
+    public void Step4_CalibratesTheRibbonSensor_AndFailsAnLedReadingAtItsLimitOrAPrinterThatDoesNotAnswer()
     {
       Open(r => r[CoverStatus] = 0x4F);
       Technician asked = new Technician().Answer(DialogResult.Cancel);
@@ -119,6 +132,12 @@ namespace MedProdToolCassette.Tests
 
       Assert.Equal(Device.Frame(0x1b, 0x04, 0x10), Device.Sent());
       Assert.Equal(new[] { "RibbonBlueLEDCal:  FAILED\r\nRibbonYellowLEDCal:  OK\r\n" }, tech.Messages);
+      Assert.True(Ui.Failed(Form, "panelExStep4RibbonSensorCal"));
+
+      Ui.Get<DevComponents.DotNetBar.PanelEx>(Form, "panelExStep4RibbonSensorCal").Style.BackgroundImage = null;
+      File.Delete(Device.File);
+      TimeSpan took = Ui.Timed(() => Ui.Click(Form, "buttonXStep4"), 5000, () => Device.Plug());
+      Assert.True(took.TotalSeconds < 5);
       Assert.True(Ui.Failed(Form, "panelExStep4RibbonSensorCal"));
     }
 
@@ -267,7 +286,7 @@ namespace MedProdToolCassette.Tests
     }
 
     [Fact]
-    public void StatusLoops_FollowTheRecordUntilStopped()
+    public void StatusLoops_FollowTheRecordUntilStopped_AndASecondStartLeavesThemRunning()
     {
       Setting("RepeatReadSleep", 100);
       Setting("RepeatReadSleep2", 100);
@@ -278,6 +297,7 @@ namespace MedProdToolCassette.Tests
         Device.Change(r => r[CoverStatus] = 0x43);
         Ui.Click(Form, loop[0]);
         Assert.True(Ui.WaitFor(() => Ui.Status(Form).StartsWith("<b>" + loop[2] + "</b>") && Ui.Status(Form).Contains("Cover: </b>Closed"), 3000));
+        Ui.Click(Form, loop[0]);
         Device.Change(r => r[CoverStatus] = 0x4F);
         Assert.True(Ui.WaitFor(() => Ui.Status(Form).Contains("Cover: </b>Open"), 3000));
         Ui.Click(Form, loop[1]);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -200,6 +201,26 @@ namespace MedProdToolCassette.Tests
         Thread.Sleep(20);
       }
       return condition();
+    }
+
+    /// <summary>
+    /// Runs the action and tells how long it took. The rescue runs once the action is done or the
+    /// time is up, whichever comes first, so that a job that would wait forever ends and shows as
+    /// a slow one.
+    /// </summary>
+    public static TimeSpan Timed(Action action, int milliseconds, Action rescue)
+    {
+      using (ManualResetEvent done = new ManualResetEvent(false))
+      {
+        Thread helper = new Thread(() => { done.WaitOne(milliseconds); rescue(); });
+        helper.Start();
+        Stopwatch watch = Stopwatch.StartNew();
+        action();
+        watch.Stop();
+        done.Set();
+        helper.Join();
+        return watch.Elapsed;
+      }
     }
   }
 
