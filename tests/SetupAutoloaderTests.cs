@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using DevComponents.Editors;
@@ -62,6 +63,22 @@ namespace MedProdToolCassette.Tests
       FormSetupAutoloader.HopperCalibrations calibration = Ui.Get<FormSetupAutoloader.HopperCalibrations>(Form, "_hopperCalibration");
       Assert.Equal(5, calibration.Hopper1Center);
       Assert.Equal(-1, calibration.Hopper1Skew);
+    }
+
+    [Fact]
+    public void BinTest_EndsWhenTheRobotStopsWithoutFinishing()
+    {
+      Setting("LocalMode", true);
+      Device.Plug(r => r[RobotStatus] = 0);
+      using (FormSetupAutoloader dialog = new FormSetupAutoloader())
+      {
+        dialog.Show();
+        Technician tech = new Technician().At<FormTimeout>(f => Ui.Click(f, "buttonXClose"));
+        TimeSpan took = Ui.Timed(() => tech.Run(() => Ui.Click(dialog, "buttonXSolenoidTest")), 5000, () => Device.Change(r => r[RobotStatus] = 0x08));
+
+        Assert.True(took.TotalSeconds < 5);
+        Assert.Equal(Device.Frame(0x1b, 0x05, 0x00, 0x8e).Concat(Device.Frame(0x1b, 0x05, 0x05)), Device.Sent());
+      }
     }
 
     [Fact]
