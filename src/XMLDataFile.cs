@@ -106,7 +106,7 @@ namespace MedProdToolCassette
 
         /// <summary>
         /// Stores the path and loads at once; until this is called the path is null and Refresh
-        /// fails silently, leaving every limit at its default of zero or null.
+        /// fails, leaving every limit at its default of zero or null.
         /// </summary>
         public void SetupDataFile(string fileIn)
         {
@@ -116,8 +116,7 @@ namespace MedProdToolCassette
 
         /// <summary>
         /// Reloads every value from the file. If the file cannot be opened or parsed, the method
-        /// returns early and all fields keep their previous values, so callers cannot tell a failed
-        /// reload from a successful one.
+        /// logs why and returns early, and all fields keep their previous values.
         /// </summary>
         public void Refresh()
         {
@@ -133,15 +132,13 @@ namespace MedProdToolCassette
                 {
                     // FileShare.ReadWrite lets the file be opened while another process has it
                     // open for writing.
-                    System.IO.FileStream stream = new System.IO.FileStream(file, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
-                    xmlDoc.Load(stream);
-                    // The stream is closed only when Load succeeds; if Load throws, it is left for
-                    // the garbage collector and may keep the file handle open until then.
-                    stream.Close();
+                    using (System.IO.FileStream stream = new System.IO.FileStream(file, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite))
+                        xmlDoc.Load(stream);
                 }
                 catch (Exception ex)
                 {
                     string tmp = ex.Message;
+                    TracerST.Instance.LogError("Reading check file " + file + ": " + tmp);
                     return;
                 }
 

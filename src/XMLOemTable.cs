@@ -41,13 +41,13 @@ namespace MedProdToolCassette
             {
                 try
                 {
-                    System.IO.FileStream stream = new System.IO.FileStream(this.file, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
-                    this.xmlDoc.Load(stream);
-                    stream.Close();
+                    using (System.IO.FileStream stream = new System.IO.FileStream(this.file, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite))
+                        this.xmlDoc.Load(stream);
                 }
                 catch (Exception ex)
                 {
                     string tmp = ex.Message;
+                    TracerST.Instance.LogError("Reading OEM file " + this.file + ": " + tmp);
                     return;
                 }
 
@@ -57,11 +57,12 @@ namespace MedProdToolCassette
 
                 if (root != null)
                 {
-                    // Every child node is turned into an entry, including comment and text nodes,
-                    // so those produce entries with default values. Missing sub-elements leave
-                    // Name and Image null and ID 0.
+                    // Every child element is turned into an entry; comments and text between them
+                    // are skipped. Missing sub-elements leave Name and Image null and ID 0.
                     foreach (XmlNode tmpNode in root.ChildNodes)
                     {
+                        if (tmpNode.NodeType != XmlNodeType.Element)
+                            continue;
 
                         OEMModel tmpOEM = new OEMModel();
                         XmlNode tmpChild = tmpNode.SelectSingleNode("NameComboBox");
@@ -69,10 +70,10 @@ namespace MedProdToolCassette
                             tmpOEM.Name = tmpChild.InnerText;
 
                         tmpChild = tmpNode.SelectSingleNode("ID");
-                        // Convert.ToInt16 throws for text outside -32768 to 32767 or that is not a
-                        // number. That exception leaves the list partly rebuilt.
+                        // Convert.ToInt32 throws for text that is not a number. That exception
+                        // leaves the list partly rebuilt.
                         if (tmpChild != null)
-                            tmpOEM.ID = Convert.ToInt16(tmpChild.InnerText);
+                            tmpOEM.ID = Convert.ToInt32(tmpChild.InnerText);
 
                         tmpChild = tmpNode.SelectSingleNode("Image");
                         if (tmpChild != null)

@@ -33,14 +33,14 @@ namespace MedProdToolCassette.Tests
     public void OemTable_ReadsEachEntry_AndAFailedLoadKeepsTheList()
     {
       XMLOemTable table = XMLOemTable.Instance;
-      table.SetupOEMFile(Write("oem-test.xml", "<T><OEM><NameComboBox>One</NameComboBox><ID>4</ID><Image>a.png</Image></OEM><OEM><NameComboBox>Two</NameComboBox></OEM></T>"));
+      table.SetupOEMFile(Write("oem-test.xml", "<T><OEM><NameComboBox>One</NameComboBox><ID>4</ID><Image>a.png</Image></OEM><OEM><NameComboBox>Two</NameComboBox></OEM><OEM><ID>40000</ID></OEM></T>"));
       OEMModel[] oems = table.OEMList.Cast<OEMModel>().ToArray();
-      Assert.Equal(new[] { "One", "Two" }, oems.Select(o => o.Name));
-      Assert.Equal(new[] { 4, 0 }, oems.Select(o => o.ID));
+      Assert.Equal(new[] { "One", "Two", null }, oems.Select(o => o.Name));
+      Assert.Equal(new[] { 4, 0, 40000 }, oems.Select(o => o.ID));
       Assert.Null(oems[1].Image);
 
       table.SetupOEMFile(Path.Combine(Device.Folder, "no-such-oem.xml"));
-      Assert.Equal(2, table.OEMList.Count);
+      Assert.Equal(3, table.OEMList.Count);
     }
   }
 }
