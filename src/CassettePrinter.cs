@@ -610,6 +610,7 @@ namespace MedProdToolCassette
     private CassettePrinter()
     {
       LastStatusValid = false;
+      FWChksum = "?";
       SystemError = new ArrayList();
     }
 
@@ -689,6 +690,7 @@ namespace MedProdToolCassette
             Marshal.Copy(sendBytes, 0, bfr, 8);
             if (_printer != null)
               _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
+            Marshal.FreeCoTaskMem(bfr);
             // read the statues response
           }
           catch (Exception ex)
@@ -791,6 +793,7 @@ namespace MedProdToolCassette
           Marshal.Copy(sendBytes, 0, bfr, 8);
 
           fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
+          Marshal.FreeCoTaskMem(bfr);
           // read the statues response
         }
         catch (Exception ex)
@@ -816,8 +819,7 @@ namespace MedProdToolCassette
       const string BS = "<b>";
       const string BE = "</b>";
      
-      // FWChksum must be non-null here, which the public constructor guarantees by setting it to
-      // "?".
+      // FWChksum must be non-null here, which both constructors guarantee by setting it to "?".
       astrRC = astrRC + BS + "FW Ver: " + BE + FWVersion + "(" + FWChksum.ToString() + ")" + LB;
       astrRC = astrRC + BS + "Status: " + BE + SystemBusy.ToString() + LB;
 
@@ -1073,6 +1075,7 @@ namespace MedProdToolCassette
             IntPtr bfr = Marshal.AllocCoTaskMem(24);
             Marshal.Copy(sendBytes, 0, bfr, 24);
             fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 24);
+            Marshal.FreeCoTaskMem(bfr);
 
           }
         }
@@ -1684,6 +1687,7 @@ namespace MedProdToolCassette
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
+        Marshal.FreeCoTaskMem(bfr);
         // read the statues response
       }
       catch (Exception ex)
@@ -1724,6 +1728,7 @@ namespace MedProdToolCassette
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
+        Marshal.FreeCoTaskMem(bfr);
         // read the statues response
       }
       catch (Exception ex)
@@ -1766,6 +1771,7 @@ namespace MedProdToolCassette
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
+        Marshal.FreeCoTaskMem(bfr);
       }
       catch (Exception ex)
       {
@@ -1801,6 +1807,7 @@ namespace MedProdToolCassette
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
+        Marshal.FreeCoTaskMem(bfr);
       }
       catch (Exception ex)
       {
@@ -1861,6 +1868,7 @@ namespace MedProdToolCassette
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
+        Marshal.FreeCoTaskMem(bfr);
         // read the statues response
       }
       catch (Exception ex)
@@ -1900,6 +1908,7 @@ namespace MedProdToolCassette
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
+        Marshal.FreeCoTaskMem(bfr);
         // read the statues response
       }
       catch (Exception ex)
@@ -1941,6 +1950,7 @@ namespace MedProdToolCassette
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
+        Marshal.FreeCoTaskMem(bfr);
       }
       catch (Exception ex)
       {
@@ -1980,6 +1990,7 @@ namespace MedProdToolCassette
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
+        Marshal.FreeCoTaskMem(bfr);
       }
       catch (Exception ex)
       {
@@ -2021,6 +2032,7 @@ namespace MedProdToolCassette
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
+        Marshal.FreeCoTaskMem(bfr);
       }
       catch (Exception ex)
       {
@@ -2056,6 +2068,7 @@ namespace MedProdToolCassette
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
+        Marshal.FreeCoTaskMem(bfr);
       }
       catch (Exception ex)
       {
@@ -2091,6 +2104,7 @@ namespace MedProdToolCassette
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
+        Marshal.FreeCoTaskMem(bfr);
       }
       catch (Exception ex)
       {
@@ -2126,6 +2140,7 @@ namespace MedProdToolCassette
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
+        Marshal.FreeCoTaskMem(bfr);
       }
       catch (Exception ex)
       {
@@ -2173,6 +2188,7 @@ namespace MedProdToolCassette
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
+        Marshal.FreeCoTaskMem(bfr);
       }
       catch (Exception ex)
       {
@@ -2208,6 +2224,7 @@ namespace MedProdToolCassette
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
+        Marshal.FreeCoTaskMem(bfr);
       }
       catch (Exception ex)
       {
@@ -2242,6 +2259,7 @@ namespace MedProdToolCassette
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
+        Marshal.FreeCoTaskMem(bfr);
 
       }
       catch (Exception ex)
@@ -2285,6 +2303,7 @@ namespace MedProdToolCassette
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
+        Marshal.FreeCoTaskMem(bfr);
       }
       catch (Exception ex)
       {
@@ -2319,6 +2338,7 @@ namespace MedProdToolCassette
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
+        Marshal.FreeCoTaskMem(bfr);
       }
       catch (Exception ex)
       {
@@ -2360,6 +2380,7 @@ namespace MedProdToolCassette
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
+        Marshal.FreeCoTaskMem(bfr);
         // read the statues response
       }
       catch (Exception ex)
@@ -2399,6 +2420,7 @@ namespace MedProdToolCassette
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
+        Marshal.FreeCoTaskMem(bfr);
         // read the statues response
       }
       catch (Exception ex)
@@ -2438,6 +2460,7 @@ namespace MedProdToolCassette
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
+        Marshal.FreeCoTaskMem(bfr);
         // read the statues response
       }
       catch (Exception ex)
@@ -2478,6 +2501,7 @@ namespace MedProdToolCassette
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
+        Marshal.FreeCoTaskMem(bfr);
       }
       catch (Exception ex)
       {
@@ -2518,6 +2542,7 @@ namespace MedProdToolCassette
         _trace.LogMsg("Set Model Sent " + sendBytes[0].ToString() + " " + sendBytes[1].ToString() + " " + sendBytes[2].ToString() + " " + sendBytes[3].ToString() + " " + sendBytes[4].ToString() + " " + sendBytes[5].ToString() + " " + sendBytes[6].ToString() + " " + sendBytes[7].ToString());
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
+        Marshal.FreeCoTaskMem(bfr);
       }
       catch (Exception ex)
       {
@@ -2655,6 +2680,7 @@ namespace MedProdToolCassette
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
+        Marshal.FreeCoTaskMem(bfr);
       }
       catch (Exception ex)
       {
@@ -2711,6 +2737,7 @@ namespace MedProdToolCassette
 
         if (_printer != null)
           fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
+        Marshal.FreeCoTaskMem(bfr);
       }
       catch (Exception ex)
       {
@@ -2936,6 +2963,7 @@ namespace MedProdToolCassette
         IntPtr bfr = Marshal.AllocCoTaskMem(sendBytes.Length);
         Marshal.Copy(sendBytes, 0, bfr, sendBytes.Length);
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, sendBytes.Length);
+        Marshal.FreeCoTaskMem(bfr);
 
       }
       catch (Exception ex)
@@ -2999,6 +3027,7 @@ namespace MedProdToolCassette
 
         if (_printer != null)
           _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
+        Marshal.FreeCoTaskMem(bfr);
         // read the statues response
       }
       catch (Exception ex)
@@ -3067,6 +3096,7 @@ namespace MedProdToolCassette
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
+        Marshal.FreeCoTaskMem(bfr);
       }
       catch (Exception ex)
       {
@@ -3105,6 +3135,7 @@ namespace MedProdToolCassette
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
+        Marshal.FreeCoTaskMem(bfr);
       }
       catch (Exception ex)
       {
