@@ -474,12 +474,10 @@ namespace MedProdToolCassette
             while (true)
             {
                 _cassettePrinter.GetStatus(3, _cassettePrinter);
-                // Status bit 0x04 means the alternate pick is still running, and bit 0x08 means it
-                // has finished. If neither bit is set, the alternate is not running either, so the
-                // wait ends as well.
+                // Status bit 0x04 means the alternate pick is still running. Without it the wait
+                // ends, whether bit 0x08 says it finished or it stopped without finishing.
                 if ((_cassettePrinter.Status.RobotStatus & 0x04) > 0) { Thread.Sleep(50); continue; }    // Alternate is running
-                if ((_cassettePrinter.Status.RobotStatus & 0x08) > 0) break;       // ALternate Finished
-                break;       // Alternate stopped without finishing, e.g. on a robot error
+                break;       // Alternate finished (0x08), or stopped, e.g. on a robot error
             }
             // The robot is reset once the alternate no longer runs.
             _cassettePrinter.SendRobotReset();
