@@ -716,10 +716,10 @@ namespace MedProdToolCassette
             if (iBytesRead == 270)
             {
               // Description  byte 84 start of 34 byte array
-              string test = System.Text.Encoding.ASCII.GetString( flash, 84, 34);
-              test = test.TrimEnd();
+              string descriptionText = System.Text.Encoding.ASCII.GetString( flash, 84, 34);
+              descriptionText = descriptionText.TrimEnd();
 
-              string[] s = test.Split(';');
+              string[] s = descriptionText.Split(';');
 
               // Two fields separated by ';' give the description only. Three fields give the
               // description plus the lot number in the third field.
@@ -734,15 +734,15 @@ namespace MedProdToolCassette
               }
               else
               {
-                s = test.Split(' ');
+                s = descriptionText.Split(' ');
                 // With no ';' the text is split on spaces. A last word of exactly two characters
                 // is cut off. For example, "Ribbon AB" becomes "Ribbon " with its space kept.
                 if (s.Length > 0 && s[s.Length - 1].Length == 2)
                 {
-                  description = test.Remove(test.Length - 2);   // Remove number at the end
+                  description = descriptionText.Remove(descriptionText.Length - 2);   // Remove number at the end
                 }
                 else
-                  description = test;
+                  description = descriptionText;
               }
 
               // Manufacturer  byte 118 start of 34 byte array
@@ -1012,7 +1012,7 @@ namespace MedProdToolCassette
 
       // A fresh status read is needed first, because the media type and heat below come from the
       // cached ribbon type and heat levels.
-      if (Refresh((uint)2, 30))       // allow 2 retries and wait 30mS
+      if (Refresh(2, 30))       // allow 2 retries and wait 30mS
       {
         try
         {
@@ -1048,7 +1048,7 @@ namespace MedProdToolCassette
 
           if (fRC)
           {
-            sendBytes[6] = (byte)0x0;
+            sendBytes[6] = 0x0;
             // The date is sent as month, day and two-digit year, one byte each. For example, 2024
             // is sent as 24.
             sendBytes[7] = (byte)System.DateTime.Now.Month;
@@ -1103,14 +1103,14 @@ namespace MedProdToolCassette
       Boolean bRC = false;
       try
       {
-        string tmp = "";
+        string devicePath = "";
 
         // Devices are looked up by USB vendor id 0f25. With more than one match, the device is
         // picked by USB serial and product id 0029.
         List<string> deviceInst = DirectUSBCommunication.getConnectedDevices("0f25");
         if (deviceInst.Count == 1)
         {
-          tmp = deviceInst[0];
+          devicePath = deviceInst[0];
         }
         else
         {
@@ -1119,27 +1119,27 @@ namespace MedProdToolCassette
             // The USB serial comes from an earlier status record. Refresh is run first when it is
             // still unknown, so there is something to compare against.
             if (printer.USBSerial == null)
-              printer.Refresh((uint)2, 20);
+              printer.Refresh(2, 20);
             if (printer.USBSerial == DirectUSBCommunication.parseDeviceSerial(dev) && DirectUSBCommunication.parsePid(dev) == "0029")
             {
-              tmp = dev;
+              devicePath = dev;
               break;
             }
           }
         }
 
-        // If no device matched, tmp stays empty and opening the handle fails. The exception is
-        // logged and the method returns false.
-        using (SafeFileHandle test = DirectUSBCommunication.createDeviceHandle(tmp))
+        // If no device matched, devicePath stays empty and opening the handle fails. The exception
+        // is logged and the method returns false.
+        using (SafeFileHandle handle = DirectUSBCommunication.createDeviceHandle(devicePath))
         {
 
-          using (FileStream str = new FileStream(test, FileAccess.ReadWrite))
+          using (FileStream stream = new FileStream(handle, FileAccess.ReadWrite))
           {
             while (retries > 0)
             {
               retries--;
               byte[] readBuffer = new byte[208];
-              int bRead = str.Read(readBuffer, 0, readBuffer.Length);
+              int bRead = stream.Read(readBuffer, 0, readBuffer.Length);
               // A short read uses up one retry without parsing. A full read with a bad checksum
               // also uses one up.
               if (bRead < readBuffer.Length)
@@ -1299,10 +1299,10 @@ namespace MedProdToolCassette
 
                   // A bin count of 100 (the HopperUnknown value) is shown as 0 here. Refresh
                   // stores the raw count instead.
-                  _hopper1Count = _cassettePrinterStatus.RobotBin1Count == 100 ? 0 : _cassettePrinterStatus.RobotBin1Count;
-                  _hopper2Count = _cassettePrinterStatus.RobotBin2Count == 100 ? 0 : _cassettePrinterStatus.RobotBin2Count;
-                  _hopper3Count = _cassettePrinterStatus.RobotBin3Count == 100 ? 0 : _cassettePrinterStatus.RobotBin3Count;
-                  _hopper4Count = _cassettePrinterStatus.RobotBin4Count == 100 ? 0 : _cassettePrinterStatus.RobotBin4Count;
+                  _hopper1Count = _cassettePrinterStatus.RobotBin1Count == HopperUnknown ? 0 : _cassettePrinterStatus.RobotBin1Count;
+                  _hopper2Count = _cassettePrinterStatus.RobotBin2Count == HopperUnknown ? 0 : _cassettePrinterStatus.RobotBin2Count;
+                  _hopper3Count = _cassettePrinterStatus.RobotBin3Count == HopperUnknown ? 0 : _cassettePrinterStatus.RobotBin3Count;
+                  _hopper4Count = _cassettePrinterStatus.RobotBin4Count == HopperUnknown ? 0 : _cassettePrinterStatus.RobotBin4Count;
                   _hopper1StringPos = _cassettePrinterStatus.RobotBin1StringNo;
                   _hopper2StringPos = _cassettePrinterStatus.RobotBin2StringNo;
                   _hopper3StringPos = _cassettePrinterStatus.RobotBin3StringNo;
@@ -1682,8 +1682,7 @@ namespace MedProdToolCassette
         }
         sendBytes[7] = checkSumm;
 
-        IntPtr bfr = new IntPtr(0);
-        bfr = Marshal.AllocCoTaskMem(8);
+        IntPtr bfr = Marshal.AllocCoTaskMem(8);
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
@@ -1723,8 +1722,7 @@ namespace MedProdToolCassette
         }
         sendBytes[7] = checkSumm;
 
-        IntPtr bfr = new IntPtr(0);
-        bfr = Marshal.AllocCoTaskMem(8);
+        IntPtr bfr = Marshal.AllocCoTaskMem(8);
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
@@ -1945,8 +1943,7 @@ namespace MedProdToolCassette
         }
         sendBytes[7] = checkSumm;
 
-        IntPtr bfr = new IntPtr(0);
-        bfr = Marshal.AllocCoTaskMem(8);
+        IntPtr bfr = Marshal.AllocCoTaskMem(8);
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
@@ -1985,8 +1982,7 @@ namespace MedProdToolCassette
         }
         sendBytes[7] = checkSumm;
 
-        IntPtr bfr = new IntPtr(0);
-        bfr = Marshal.AllocCoTaskMem(8);
+        IntPtr bfr = Marshal.AllocCoTaskMem(8);
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
@@ -2027,8 +2023,7 @@ namespace MedProdToolCassette
         }
         sendBytes[7] = checkSumm;
 
-        IntPtr bfr = new IntPtr(0);
-        bfr = Marshal.AllocCoTaskMem(8);
+        IntPtr bfr = Marshal.AllocCoTaskMem(8);
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
@@ -2063,8 +2058,7 @@ namespace MedProdToolCassette
         }
         sendBytes[7] = checkSumm;
 
-        IntPtr bfr = new IntPtr(0);
-        bfr = Marshal.AllocCoTaskMem(8);
+        IntPtr bfr = Marshal.AllocCoTaskMem(8);
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
@@ -2099,8 +2093,7 @@ namespace MedProdToolCassette
         }
         sendBytes[7] = checkSumm;
 
-        IntPtr bfr = new IntPtr(0);
-        bfr = Marshal.AllocCoTaskMem(8);
+        IntPtr bfr = Marshal.AllocCoTaskMem(8);
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
@@ -2135,8 +2128,7 @@ namespace MedProdToolCassette
         }
         sendBytes[7] = checkSumm;
 
-        IntPtr bfr = new IntPtr(0);
-        bfr = Marshal.AllocCoTaskMem(8);
+        IntPtr bfr = Marshal.AllocCoTaskMem(8);
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
@@ -2496,8 +2488,7 @@ namespace MedProdToolCassette
         }
         sendBytes[7] = checkSumm;
 
-        IntPtr bfr = new IntPtr(0);
-        bfr = Marshal.AllocCoTaskMem(8);
+        IntPtr bfr = Marshal.AllocCoTaskMem(8);
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
@@ -2535,8 +2526,7 @@ namespace MedProdToolCassette
         }
         sendBytes[7] = checkSumm;
 
-        IntPtr bfr = new IntPtr(0);
-        bfr = Marshal.AllocCoTaskMem(8);
+        IntPtr bfr = Marshal.AllocCoTaskMem(8);
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         _trace.LogMsg("Set Model Sent " + sendBytes[0].ToString() + " " + sendBytes[1].ToString() + " " + sendBytes[2].ToString() + " " + sendBytes[3].ToString() + " " + sendBytes[4].ToString() + " " + sendBytes[5].ToString() + " " + sendBytes[6].ToString() + " " + sendBytes[7].ToString());
@@ -2675,8 +2665,7 @@ namespace MedProdToolCassette
         }
         sendBytes[7] = checkSumm;
 
-        IntPtr bfr = new IntPtr(0);
-        bfr = Marshal.AllocCoTaskMem(8);
+        IntPtr bfr = Marshal.AllocCoTaskMem(8);
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
@@ -2790,13 +2779,13 @@ namespace MedProdToolCassette
         case 1:
           // A full hopper counts as 40 (0x28) cassettes. For example, 20 gives 50 percent. The
           // removed-hopper count of 128 would give 320.
-          return (Int32)((double)_hopper1Count / (double)0x28 * 100.0);
+          return (Int32)((double)_hopper1Count / 0x28 * 100.0);
         case 2:
-          return (Int32)((double)_hopper2Count / (double)0x28 * 100.0);
+          return (Int32)((double)_hopper2Count / 0x28 * 100.0);
         case 3:
-          return (Int32)((double)_hopper3Count / (double)0x28 * 100.0);
+          return (Int32)((double)_hopper3Count / 0x28 * 100.0);
         case 4:
-          return (Int32)((double)_hopper4Count / (double)0x28 * 100.0);
+          return (Int32)((double)_hopper4Count / 0x28 * 100.0);
         default:
           return 0;
       }
@@ -2822,8 +2811,6 @@ namespace MedProdToolCassette
 
     private Int32 CheckForHopperRemoval()
     {
-      Int32 nRemovedHopper = 0;
-
       for (Int32 i = 1; i <= 4; ++i)
       {
         // A count of 0x80 (128) marks a hopper that has been taken out. Only the first such hopper
@@ -2833,7 +2820,7 @@ namespace MedProdToolCassette
           return i;
         }
       }
-      return nRemovedHopper;
+      return 0;
     }
 
     private void CheckForHoppersMissing()
@@ -2854,15 +2841,15 @@ namespace MedProdToolCassette
     {
 
       Boolean fRC = true;
-      byte[] initPage = new byte[256];
-      byte[] pageTwo = new byte[256];
+      byte[] page2Data = new byte[256];
+      byte[] page3Data = new byte[256];
       int i;
       // Both pages start as 0xFF so that bytes past the end of the string read back the same way
       // on verify.
-      for (i = 0; i < pageTwo.Length; ++i)
+      for (i = 0; i < page3Data.Length; ++i)
       {
-        initPage[i] = 0xFF;
-        pageTwo[i] = 0xFF;
+        page2Data[i] = 0xFF;
+        page3Data[i] = 0xFF;
       }
 
       byte[] hopperTypesArray = Encoding.ASCII.GetBytes(hopperTypes);
@@ -2875,21 +2862,21 @@ namespace MedProdToolCassette
         for (i = 0; i < hopperTypesArray.Length; ++i)
         {
           if (i < 256)
-            initPage[i] = hopperTypesArray[i];
+            page2Data[i] = hopperTypesArray[i];
           else
-            pageTwo[i - 256] = hopperTypesArray[i];
+            page3Data[i - 256] = hopperTypesArray[i];
         }
 
         // Both pages are written before either is verified, and a failed write of page 2 stops
         // before page 3 is written.
-        if (!this.StoreFlashPageData(initPage, 2))
+        if (!this.StoreFlashPageData(page2Data, 2))
           return false;
-        if (!this.StoreFlashPageData(pageTwo, 3))
+        if (!this.StoreFlashPageData(page3Data, 3))
           return false;
 
-        Boolean test = VerifyFlashPageData(2, initPage);
-        Boolean test2 = VerifyFlashPageData(3, pageTwo);
-        if (!test || !test2)
+        Boolean page2Verified = VerifyFlashPageData(2, page2Data);
+        Boolean page3Verified = VerifyFlashPageData(3, page3Data);
+        if (!page2Verified || !page3Verified)
           fRC = false;
       }
       catch (Exception ex)
@@ -3091,8 +3078,7 @@ namespace MedProdToolCassette
         }
         sendBytes[7] = checkSumm;
 
-        IntPtr bfr = new IntPtr(0);
-        bfr = Marshal.AllocCoTaskMem(8);
+        IntPtr bfr = Marshal.AllocCoTaskMem(8);
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
@@ -3130,8 +3116,7 @@ namespace MedProdToolCassette
         }
         sendBytes[7] = checkSumm;
 
-        IntPtr bfr = new IntPtr(0);
-        bfr = Marshal.AllocCoTaskMem(8);
+        IntPtr bfr = Marshal.AllocCoTaskMem(8);
         Marshal.Copy(sendBytes, 0, bfr, 8);
 
         fRC = _printer.SendBytesToPrinter(_printer.sPrinter, bfr, 8);
