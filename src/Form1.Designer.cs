@@ -44,9 +44,9 @@ namespace MedProdToolCassette
             this.textBoxXSerialNumberAutoloader = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.textBoxXTechAutoloader = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.buttonXFinalCheckAutoloader = new DevComponents.DotNetBar.ButtonX();
-            this.panelExStep8FinalCheckAutloader = new DevComponents.DotNetBar.PanelEx();
+            this.panelExStep8FinalCheckAutoloader = new DevComponents.DotNetBar.PanelEx();
             this.buttonXRefreshLoop = new DevComponents.DotNetBar.ButtonX();
-            this.buttonX2 = new DevComponents.DotNetBar.ButtonX();
+            this.buttonXRefreshLoopEnd = new DevComponents.DotNetBar.ButtonX();
             this.buttonXRefreshLoop2Start = new DevComponents.DotNetBar.ButtonX();
             this.buttonXRefreshLoop2End = new DevComponents.DotNetBar.ButtonX();
             this.SuspendLayout();
@@ -302,7 +302,7 @@ namespace MedProdToolCassette
             this.buttonXNewUnit.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.buttonXNewUnit.TabIndex = 11;
             this.buttonXNewUnit.Text = "New Unit";
-            this.buttonXNewUnit.Click += new System.EventHandler(this.buttonX1_Click);
+            this.buttonXNewUnit.Click += new System.EventHandler(this.buttonXNewUnit_Click);
             // 
             // textBoxXTech
             // 
@@ -446,22 +446,22 @@ namespace MedProdToolCassette
             this.buttonXFinalCheckAutoloader.TextAlignment = DevComponents.DotNetBar.eButtonTextAlignment.Left;
             this.buttonXFinalCheckAutoloader.Click += new System.EventHandler(this.buttonXFinalCheckAutoloader_Click);
             // 
-            // panelExStep8FinalCheckAutloader
+            // panelExStep8FinalCheckAutoloader
             // 
-            this.panelExStep8FinalCheckAutloader.CanvasColor = System.Drawing.SystemColors.Control;
-            this.panelExStep8FinalCheckAutloader.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
-            this.panelExStep8FinalCheckAutloader.DisabledBackColor = System.Drawing.Color.Empty;
-            this.panelExStep8FinalCheckAutloader.Location = new System.Drawing.Point(13, 460);
-            this.panelExStep8FinalCheckAutloader.Name = "panelExStep8FinalCheckAutloader";
-            this.panelExStep8FinalCheckAutloader.Size = new System.Drawing.Size(50, 50);
-            this.panelExStep8FinalCheckAutloader.Style.Alignment = System.Drawing.StringAlignment.Center;
-            this.panelExStep8FinalCheckAutloader.Style.BackColor1.Color = System.Drawing.Color.White;
-            this.panelExStep8FinalCheckAutloader.Style.BackColor2.Color = System.Drawing.Color.White;
-            this.panelExStep8FinalCheckAutloader.Style.Border = DevComponents.DotNetBar.eBorderType.SingleLine;
-            this.panelExStep8FinalCheckAutloader.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
-            this.panelExStep8FinalCheckAutloader.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
-            this.panelExStep8FinalCheckAutloader.Style.GradientAngle = 90;
-            this.panelExStep8FinalCheckAutloader.TabIndex = 22;
+            this.panelExStep8FinalCheckAutoloader.CanvasColor = System.Drawing.SystemColors.Control;
+            this.panelExStep8FinalCheckAutoloader.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.panelExStep8FinalCheckAutoloader.DisabledBackColor = System.Drawing.Color.Empty;
+            this.panelExStep8FinalCheckAutoloader.Location = new System.Drawing.Point(13, 460);
+            this.panelExStep8FinalCheckAutoloader.Name = "panelExStep8FinalCheckAutoloader";
+            this.panelExStep8FinalCheckAutoloader.Size = new System.Drawing.Size(50, 50);
+            this.panelExStep8FinalCheckAutoloader.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panelExStep8FinalCheckAutoloader.Style.BackColor1.Color = System.Drawing.Color.White;
+            this.panelExStep8FinalCheckAutoloader.Style.BackColor2.Color = System.Drawing.Color.White;
+            this.panelExStep8FinalCheckAutoloader.Style.Border = DevComponents.DotNetBar.eBorderType.SingleLine;
+            this.panelExStep8FinalCheckAutoloader.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.panelExStep8FinalCheckAutoloader.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panelExStep8FinalCheckAutoloader.Style.GradientAngle = 90;
+            this.panelExStep8FinalCheckAutoloader.TabIndex = 22;
             // 
             // buttonXRefreshLoop
             // 
@@ -476,18 +476,18 @@ namespace MedProdToolCassette
             this.buttonXRefreshLoop.Text = "Loop 1 Start";
             this.buttonXRefreshLoop.Click += new System.EventHandler(this.buttonXRefreshLoop_Click);
             // 
-            // buttonX2
+            // buttonXRefreshLoopEnd
             // 
-            this.buttonX2.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-            this.buttonX2.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.buttonX2.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.buttonX2.Location = new System.Drawing.Point(112, 728);
-            this.buttonX2.Name = "buttonX2";
-            this.buttonX2.Size = new System.Drawing.Size(88, 40);
-            this.buttonX2.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
-            this.buttonX2.TabIndex = 24;
-            this.buttonX2.Text = "Loop 1 Stop";
-            this.buttonX2.Click += new System.EventHandler(this.buttonX2_Click);
+            this.buttonXRefreshLoopEnd.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.buttonXRefreshLoopEnd.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.buttonXRefreshLoopEnd.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.buttonXRefreshLoopEnd.Location = new System.Drawing.Point(112, 728);
+            this.buttonXRefreshLoopEnd.Name = "buttonXRefreshLoopEnd";
+            this.buttonXRefreshLoopEnd.Size = new System.Drawing.Size(88, 40);
+            this.buttonXRefreshLoopEnd.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.buttonXRefreshLoopEnd.TabIndex = 24;
+            this.buttonXRefreshLoopEnd.Text = "Loop 1 Stop";
+            this.buttonXRefreshLoopEnd.Click += new System.EventHandler(this.buttonXRefreshLoopEnd_Click);
             // 
             // buttonXRefreshLoop2Start
             // 
@@ -522,9 +522,9 @@ namespace MedProdToolCassette
             this.ClientSize = new System.Drawing.Size(801, 780);
             this.Controls.Add(this.buttonXRefreshLoop2End);
             this.Controls.Add(this.buttonXRefreshLoop2Start);
-            this.Controls.Add(this.buttonX2);
+            this.Controls.Add(this.buttonXRefreshLoopEnd);
             this.Controls.Add(this.buttonXRefreshLoop);
-            this.Controls.Add(this.panelExStep8FinalCheckAutloader);
+            this.Controls.Add(this.panelExStep8FinalCheckAutoloader);
             this.Controls.Add(this.buttonXFinalCheckAutoloader);
             this.Controls.Add(this.textBoxXCommentsAutoloader);
             this.Controls.Add(this.textBoxXSerialNumberAutoloader);
@@ -589,9 +589,9 @@ namespace MedProdToolCassette
         private DevComponents.DotNetBar.Controls.TextBoxX textBoxXSerialNumberAutoloader;
         private DevComponents.DotNetBar.Controls.TextBoxX textBoxXTechAutoloader;
         private DevComponents.DotNetBar.ButtonX buttonXFinalCheckAutoloader;
-        private DevComponents.DotNetBar.PanelEx panelExStep8FinalCheckAutloader;
+        private DevComponents.DotNetBar.PanelEx panelExStep8FinalCheckAutoloader;
         private DevComponents.DotNetBar.ButtonX buttonXRefreshLoop;
-        private DevComponents.DotNetBar.ButtonX buttonX2;
+        private DevComponents.DotNetBar.ButtonX buttonXRefreshLoopEnd;
         private DevComponents.DotNetBar.ButtonX buttonXRefreshLoop2Start;
         private DevComponents.DotNetBar.ButtonX buttonXRefreshLoop2End;
     }

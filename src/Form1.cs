@@ -720,7 +720,7 @@ namespace MedProdToolCassette
             {
                 panelExSetupAutoloader.Visible = false;
                 buttonXSetupAutoloader.Visible = false;
-                panelExStep8FinalCheckAutloader.Visible = false;
+                panelExStep8FinalCheckAutoloader.Visible = false;
                 buttonXFinalCheckAutoloader.Visible = false;
                 textBoxXSerialNumberAutoloader.Visible = false;
                 textBoxXTechAutoloader.Visible = false;
@@ -730,7 +730,7 @@ namespace MedProdToolCassette
             {
                 panelExSetupAutoloader.Visible = true;
                 buttonXSetupAutoloader.Visible = true;
-                panelExStep8FinalCheckAutloader.Visible = true;
+                panelExStep8FinalCheckAutoloader.Visible = true;
                 buttonXFinalCheckAutoloader.Visible = true;
                 textBoxXSerialNumberAutoloader.Visible = true;
                 textBoxXTechAutoloader.Visible = true;
@@ -753,7 +753,7 @@ namespace MedProdToolCassette
                 buttonXFinalCheck.Visible = false;
                 buttonXFinalCheckAutoloader.Visible = false;
                 panelExStep7FinalCheck.Visible = false;
-                panelExStep8FinalCheckAutloader.Visible = false;
+                panelExStep8FinalCheckAutoloader.Visible = false;
 
                 textBoxXSerialNum.Visible = false;
                 textBoxXTech.Visible = false;
@@ -963,7 +963,7 @@ namespace MedProdToolCassette
             panelExStep7FinalCheck.Style.BackgroundImage = null;
 
             panelExSetupAutoloader.Style.BackgroundImage = null;
-            panelExStep8FinalCheckAutloader.Style.BackgroundImage = null;
+            panelExStep8FinalCheckAutoloader.Style.BackgroundImage = null;
 
             textBoxXComments.Text = "";
             textBoxXCommentsAutoloader.Text = "";
@@ -991,7 +991,7 @@ namespace MedProdToolCassette
 
             bool passed = true;
 
-            if (panelExStep8FinalCheckAutloader.Visible && panelExStep8FinalCheckAutloader.Style.BackgroundImage != pass)
+            if (panelExStep8FinalCheckAutoloader.Visible && panelExStep8FinalCheckAutoloader.Style.BackgroundImage != pass)
                 MessageBox.Show("Final Check for Autoloader must be passed before you submit");
             else if (panelExStep7FinalCheck.Style.BackgroundImage != pass)
                 MessageBox.Show("Final Check must be passed before you submit");
@@ -1018,7 +1018,7 @@ namespace MedProdToolCassette
                 FileInfo fileInfo;
                 while (true)
                 {
-                    if (panelExStep8FinalCheckAutloader.Visible)
+                    if (panelExStep8FinalCheckAutoloader.Visible)
                         fileInfo = new FileInfo(Settings.Default.PathToStoreDataAutoloader + @"\Units\" + textBoxXSerialNum.Text + "_" + index + "_" + textBoxXSerialNumberAutoloader.Text + "_" + index + ".txt");
                     else
                         fileInfo = new FileInfo(Settings.Default.PathToStoreData + @"\Units\" + textBoxXSerialNum.Text + "_" + index + ".txt");
@@ -1030,7 +1030,7 @@ namespace MedProdToolCassette
                 }
                 // write file 
                 TextWriter writer = new StreamWriter(fileInfo.FullName);
-                if (panelExStep8FinalCheckAutloader.Visible)
+                if (panelExStep8FinalCheckAutoloader.Visible)
                     writer.WriteLine("Final check for unit with Serial " + textBoxXSerialNum.Text + "  Autoloader Serial Number: " + textBoxXSerialNumberAutoloader.Text);
                 else
                     writer.WriteLine("Final check for unit with Serial " + textBoxXSerialNum.Text);
@@ -1050,7 +1050,7 @@ namespace MedProdToolCassette
                 writer.Close();
 
                 // add data to table file
-                if (panelExStep8FinalCheckAutloader.Visible)
+                if (panelExStep8FinalCheckAutoloader.Visible)
                     fileInfo = new FileInfo(Settings.Default.PathToStoreDataAutoloader + DateTime.Now.ToString("MM_dd_yyyy") + ".txt");
                 else
                     fileInfo = new FileInfo(Settings.Default.PathToStoreData + DateTime.Now.ToString("MM_dd_yyyy") + ".txt");
@@ -1149,7 +1149,7 @@ namespace MedProdToolCassette
         /// Resets the marks and the timer before asking for a fresh status, so the new unit starts
         /// with empty panels.
         /// </summary>
-        private void buttonX1_Click(object sender, EventArgs e)
+        private void buttonXNewUnit_Click(object sender, EventArgs e)
         {
             MessageBoxEx.Show("Unplug old unit and then plug in new unit and click OK");
             ResetUI();
@@ -1612,7 +1612,7 @@ namespace MedProdToolCassette
             if (!backgroundWorkerRunLoop.IsBusy)
                 backgroundWorkerRunLoop.RunWorkerAsync();
         }
-        private void buttonX2_Click(object sender, EventArgs e) //stop
+        private void buttonXRefreshLoopEnd_Click(object sender, EventArgs e)
         {
             backgroundWorkerRunLoop.CancelAsync();
         }
@@ -1720,7 +1720,7 @@ namespace MedProdToolCassette
                 DialogResult dr = MessageBox.Show("Not all steps were complete.  Are you sure you want to continue?", "Notice", MessageBoxButtons.YesNo);
                 if (dr == DialogResult.No)
                 {
-                    panelExStep8FinalCheckAutloader.Style.BackgroundImage = fail;
+                    panelExStep8FinalCheckAutoloader.Style.BackgroundImage = fail;
                     return;
                 }
             }
@@ -1736,7 +1736,7 @@ namespace MedProdToolCassette
             {
                 MessageBox.Show("Final Check Passed");
                 labelXPrinterStatus.Text = passMarkupStart + "<b>Final Check Result: PASS</b><br/>" + passMarkupEnd;
-                panelExStep8FinalCheckAutloader.Style.BackgroundImage = pass;
+                panelExStep8FinalCheckAutoloader.Style.BackgroundImage = pass;
                 buttonXSubmit.Visible = true;
             }
         }

@@ -203,10 +203,10 @@ namespace MedProdToolCassette.Tests
       new Technician().Answer(DialogResult.Yes).Run(() => Ui.Click(Form, "buttonXFinalCheck"));
       new Technician().Answer(DialogResult.No).Run(() => Ui.Click(Form, "buttonXFinalCheckAutoloader"));
       Assert.True(Ui.Passed(Form, "panelExStep7FinalCheck"));
-      Assert.True(Ui.Failed(Form, "panelExStep8FinalCheckAutloader"));
+      Assert.True(Ui.Failed(Form, "panelExStep8FinalCheckAutoloader"));
 
       new Technician().Answer(DialogResult.Yes).Run(() => Ui.Click(Form, "buttonXFinalCheckAutoloader"));
-      Assert.True(Ui.Passed(Form, "panelExStep8FinalCheckAutloader"));
+      Assert.True(Ui.Passed(Form, "panelExStep8FinalCheckAutoloader"));
     }
 
     [Fact]
@@ -291,7 +291,7 @@ namespace MedProdToolCassette.Tests
       Setting("RepeatReadSleep", 100);
       Setting("RepeatReadSleep2", 100);
       Open();
-      string[][] loops = { new[] { "buttonXRefreshLoop", "buttonX2", "LOOP1" }, new[] { "buttonXRefreshLoop2Start", "buttonXRefreshLoop2End", "LOOP2" } };
+      string[][] loops = { new[] { "buttonXRefreshLoop", "buttonXRefreshLoopEnd", "LOOP1" }, new[] { "buttonXRefreshLoop2Start", "buttonXRefreshLoop2End", "LOOP2" } };
       foreach (string[] loop in loops)
       {
         Device.Change(r => r[CoverStatus] = 0x43);
