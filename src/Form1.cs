@@ -64,11 +64,10 @@ namespace MedProdToolCassette
             _cassettePrinter.SetPrinter(Settings.Default.Printer);
 
             var assembly = Assembly.GetExecutingAssembly();
-            bool rc = false;
             // The first status read is made at start so the printer state is known before the form
             // loads. Its result is not used.
-            if (Settings.Default.NewMethodForStatus) rc = _cassettePrinter.GetStatus(3, _cassettePrinter);
-            else rc = _cassettePrinter.Refresh(2, 5);
+            if (Settings.Default.NewMethodForStatus) _cassettePrinter.GetStatus(3, _cassettePrinter);
+            else _cassettePrinter.Refresh(2, 5);
            
             // The pass and fail bitmaps are kept as single instances, because step panels are
             // compared against them by reference.
@@ -343,7 +342,6 @@ namespace MedProdToolCassette
         
         private string GetCheckString(ref bool passed,  bool fWithMarkup)
         {
-            bool rc = false;
             // The caller's value is overwritten. The flag starts true and any single failing line
             // below sets it false; no line ever sets it back to true.
             passed = true;
@@ -381,8 +379,8 @@ namespace MedProdToolCassette
             // If the read fails, the checks run on whatever values the printer object already
             // held.
             if (Settings.Default.NewMethodForStatus) 
-                rc = _cassettePrinter.GetStatus(3, _cassettePrinter);
-                    else rc = _cassettePrinter.Refresh(2, 5);
+                _cassettePrinter.GetStatus(3, _cassettePrinter);
+                    else _cassettePrinter.Refresh(2, 5);
             string retString = "";
             string oemName = "";
             // The whole list is scanned without stopping, so when two entries share an ID the last
@@ -829,7 +827,7 @@ namespace MedProdToolCassette
             // freed here.
             Marshal.StructureToPtr(devBroadcastDeviceInterface, devBroadcastDeviceInterfaceBuffer, true);
 
-            IntPtr p = Win32.RegisterDeviceNotification(Handle, devBroadcastDeviceInterfaceBuffer, Win32.DEVICE_NOTIFY_WINDOW_HANDLE);
+            Win32.RegisterDeviceNotification(Handle, devBroadcastDeviceInterfaceBuffer, Win32.DEVICE_NOTIFY_WINDOW_HANDLE);
         }
         
         /// <summary>
@@ -841,7 +839,7 @@ namespace MedProdToolCassette
 
             if (m.Msg == Win32.WM_DEVICECHANGE)
             {
-                String deviceName = GetDeviceName(m);
+                GetDeviceName(m);
             }
             base.WndProc(ref m);
         }
@@ -921,12 +919,11 @@ namespace MedProdToolCassette
             string failMarkupStart = "<font color=\"Red\" size=\"14\">";
             string passMarkupEnd = "</font>";
 
-            bool rc = false;
             // The older status path gets a larger second argument here than in the step buttons,
             // before the full check runs.
             if (Settings.Default.NewMethodForStatus) 
-                rc = _cassettePrinter.GetStatus(3, _cassettePrinter);
-            else rc = _cassettePrinter.Refresh(2, 20);
+                _cassettePrinter.GetStatus(3, _cassettePrinter);
+            else _cassettePrinter.Refresh(2, 20);
             bool passed = true;
             string printerStatus = GetCheckString(ref passed, true);
             
@@ -983,11 +980,9 @@ namespace MedProdToolCassette
         /// </summary>
         private void buttonXSubmit_Click(object sender, EventArgs e)
         {
-            bool rc = false;
-
             if (Settings.Default.NewMethodForStatus) 
-                rc = _cassettePrinter.GetStatus(3, _cassettePrinter);
-            else rc = _cassettePrinter.Refresh(2, 20);
+                _cassettePrinter.GetStatus(3, _cassettePrinter);
+            else _cassettePrinter.Refresh(2, 20);
 
             bool passed = true;
 
@@ -1212,7 +1207,7 @@ namespace MedProdToolCassette
             while (true)
             {
                 bool rc = false;
-                if (Settings.Default.NewMethodForStatus) rc = (_cassettePrinter.GetStatus(3, _cassettePrinter));
+                if (Settings.Default.NewMethodForStatus) rc = _cassettePrinter.GetStatus(3, _cassettePrinter);
                 else rc = _cassettePrinter.Refresh(2,20);
                 if (rc)
                 {
@@ -1449,11 +1444,10 @@ namespace MedProdToolCassette
                             }
                             else
                                 failMarkupStart = "Cassette Printer Errors: <br/>";
-                            bool rc = false;
                             // The status is re-read before listing errors, so the list shows the
                             // printer's state at the time of the message.
-                            if (Settings.Default.NewMethodForStatus) rc = _cassettePrinter.GetStatus(3, _cassettePrinter);
-                            else rc = _cassettePrinter.Refresh(2, 20);
+                            if (Settings.Default.NewMethodForStatus) _cassettePrinter.GetStatus(3, _cassettePrinter);
+                            else _cassettePrinter.Refresh(2, 20);
                             foreach (SPSystemErrors err in _cassettePrinter.SystemError)
                             {
                                 failMarkupStart += err.ToString() + "<br/>";
@@ -1490,9 +1484,8 @@ namespace MedProdToolCassette
                             }
                             else
                                 failMarkupStart = "Cassette Printer Errors: <br/>";
-                            bool rc = false;
-                            if (Settings.Default.NewMethodForStatus) rc = _cassettePrinter.GetStatus(3, _cassettePrinter);
-                            else rc = _cassettePrinter.Refresh(2, 20);
+                            if (Settings.Default.NewMethodForStatus) _cassettePrinter.GetStatus(3, _cassettePrinter);
+                            else _cassettePrinter.Refresh(2, 20);
                             foreach (SPSystemErrors err in _cassettePrinter.SystemError)
                             {
                                 failMarkupStart += err.ToString() + "<br/>";
@@ -1527,9 +1520,8 @@ namespace MedProdToolCassette
                             }
                             else
                                 failMarkupStart = "Cassette Printer Errors: <br/>";
-                            bool rc = false;
-                            if (Settings.Default.NewMethodForStatus) rc = _cassettePrinter.GetStatus(3, _cassettePrinter);
-                            else rc = _cassettePrinter.Refresh(1, 100);
+                            if (Settings.Default.NewMethodForStatus) _cassettePrinter.GetStatus(3, _cassettePrinter);
+                            else _cassettePrinter.Refresh(1, 100);
                             foreach (SPSystemErrors err in _cassettePrinter.SystemError)
                             {
                                 failMarkupStart += err.ToString() + "<br/>";
@@ -1726,7 +1718,6 @@ namespace MedProdToolCassette
             }
 
             string passMarkupStart = "<font color=\"Green\" size=\"14\">";
-            string failMarkupStart = "<font color=\"Red\" size=\"14\">";
             string passMarkupEnd = "</font>";
 
             bool passed = true;
