@@ -72,7 +72,7 @@ namespace MedProdToolCassette
             this.labelX11 = new DevComponents.DotNetBar.LabelX();
             this.panelExBinOffsetCalibration = new DevComponents.DotNetBar.PanelEx();
             this.buttonXRefresh = new DevComponents.DotNetBar.ButtonX();
-            this.buttonX10 = new DevComponents.DotNetBar.ButtonX();
+            this.buttonXDropHome = new DevComponents.DotNetBar.ButtonX();
             this.buttonXSolenoidTest = new DevComponents.DotNetBar.ButtonX();
             this.integerInput8 = new DevComponents.Editors.IntegerInput();
             this.labelX12 = new DevComponents.DotNetBar.LabelX();
@@ -767,7 +767,7 @@ namespace MedProdToolCassette
             this.buttonXRobotStrings.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.buttonXRobotStrings.TabIndex = 63;
             this.buttonXRobotStrings.Text = "SendRobotStrings";
-            this.buttonXRobotStrings.Click += new System.EventHandler(this.buttonX8_Click);
+            this.buttonXRobotStrings.Click += new System.EventHandler(this.buttonXRobotStrings_Click);
             // 
             // labelX9
             // 
@@ -829,17 +829,17 @@ namespace MedProdToolCassette
             this.buttonXRefresh.Text = "Refresh Values";
             this.buttonXRefresh.Click += new System.EventHandler(this.buttonXRefresh_Click);
             // 
-            // buttonX10
+            // buttonXDropHome
             // 
-            this.buttonX10.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-            this.buttonX10.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.buttonX10.Location = new System.Drawing.Point(790, 497);
-            this.buttonX10.Name = "buttonX10";
-            this.buttonX10.Size = new System.Drawing.Size(75, 32);
-            this.buttonX10.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
-            this.buttonX10.TabIndex = 69;
-            this.buttonX10.Text = "Drop";
-            this.buttonX10.Click += new System.EventHandler(this.buttonXDropHome_Click);
+            this.buttonXDropHome.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.buttonXDropHome.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.buttonXDropHome.Location = new System.Drawing.Point(790, 497);
+            this.buttonXDropHome.Name = "buttonXDropHome";
+            this.buttonXDropHome.Size = new System.Drawing.Size(75, 32);
+            this.buttonXDropHome.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.buttonXDropHome.TabIndex = 69;
+            this.buttonXDropHome.Text = "Drop";
+            this.buttonXDropHome.Click += new System.EventHandler(this.buttonXDropHome_Click);
             // 
             // buttonXSolenoidTest
             // 
@@ -1192,7 +1192,7 @@ namespace MedProdToolCassette
             this.Controls.Add(this.buttonX18);
             this.Controls.Add(this.buttonX8);
             this.Controls.Add(this.buttonXSolenoidTest);
-            this.Controls.Add(this.buttonX10);
+            this.Controls.Add(this.buttonXDropHome);
             this.Controls.Add(this.buttonXRefresh);
             this.Controls.Add(this.panelExBinOffsetCalibration);
             this.Controls.Add(this.labelX11);
@@ -1323,7 +1323,7 @@ namespace MedProdToolCassette
         private DevComponents.DotNetBar.LabelX labelX11;
         private DevComponents.DotNetBar.PanelEx panelExBinOffsetCalibration;
         private DevComponents.DotNetBar.ButtonX buttonXRefresh;
-        private DevComponents.DotNetBar.ButtonX buttonX10;
+        private DevComponents.DotNetBar.ButtonX buttonXDropHome;
         private DevComponents.DotNetBar.ButtonX buttonXSolenoidTest;
         private DevComponents.Editors.IntegerInput integerInput8;
         private DevComponents.DotNetBar.LabelX labelX12;

@@ -25,7 +25,7 @@ namespace MedProdToolCassette
             public sbyte Hopper3Skew { get; set; }
             public sbyte Hopper4Center { get; set; }
             public sbyte Hopper4Skew { get; set; }
-        } ;
+        }
 
         public HopperCalibrations HopperCal;
         private TracerST _trace;
@@ -64,12 +64,10 @@ namespace MedProdToolCassette
 
         public void SetCassetteTypesInFlash()
         {
-            string CassetteTypeString = "";
-
             // A single type string is written, so every hopper can only be set to type 1 below.
-            CassetteTypeString = "White$" + Environment.NewLine;
+            string cassetteTypeString = "White$" + Environment.NewLine;
 
-            if (_cassettePrinter.SetHopperTypeStringsInFlash(CassetteTypeString) == false)
+            if (_cassettePrinter.SetHopperTypeStringsInFlash(cassetteTypeString) == false)
                 MessageBox.Show("Cassette Type Strings Not Updated In Flash");
 
             // Reset = System Wide 
@@ -102,8 +100,7 @@ namespace MedProdToolCassette
             // Refreshes _cassettePrinter.Status before it is read, so the values below come from
             // the unit rather than from an earlier poll.
             _cassettePrinter.GetStatus(3, _cassettePrinter);
-            CassettePrinter.CassettePrinterStatus stat;
-            stat = _cassettePrinter.Status;
+            CassettePrinter.CassettePrinterStatus stat = _cassettePrinter.Status;
 
             if (current == false)
             {
@@ -157,7 +154,7 @@ namespace MedProdToolCassette
             // Make sure the number is not out of range
             if (fi.Value + 1 > fi.MaxValue) return;
 
-            fi.Value = fi.Value = fi.Value + 1;
+            fi.Value = fi.Value + 1;
         }
 
         private void DecrementIntegerInput_Click(object sender, EventArgs e)
@@ -173,7 +170,7 @@ namespace MedProdToolCassette
             // Make sure the number is not out of range
             if (fi.Value - 1 < fi.MinValue) return;
 
-            fi.Value = fi.Value = fi.Value - 1;
+            fi.Value = fi.Value - 1;
         }
 
         private void buttonXSetFlipper_Click(object sender, EventArgs e)
@@ -419,17 +416,17 @@ namespace MedProdToolCassette
             _cassettePrinter.SetHopper4Offset((Byte)integerInput7.Value);
 
             // Display hopper skew values
-            HopperCal.Hopper1Center = (sbyte)_cassettePrinter.Status.Hopper1Center;
-            HopperCal.Hopper1Skew = (sbyte)_cassettePrinter.Status.Hopper1Skew;
+            HopperCal.Hopper1Center = _cassettePrinter.Status.Hopper1Center;
+            HopperCal.Hopper1Skew = _cassettePrinter.Status.Hopper1Skew;
 
-            HopperCal.Hopper2Center = (sbyte)_cassettePrinter.Status.Hopper2Center;
-            HopperCal.Hopper2Skew = (sbyte)_cassettePrinter.Status.Hopper2Skew;
+            HopperCal.Hopper2Center = _cassettePrinter.Status.Hopper2Center;
+            HopperCal.Hopper2Skew = _cassettePrinter.Status.Hopper2Skew;
 
-            HopperCal.Hopper3Center = (sbyte)_cassettePrinter.Status.Hopper3Center;
-            HopperCal.Hopper3Skew = (sbyte)_cassettePrinter.Status.Hopper3Skew;
+            HopperCal.Hopper3Center = _cassettePrinter.Status.Hopper3Center;
+            HopperCal.Hopper3Skew = _cassettePrinter.Status.Hopper3Skew;
 
-            HopperCal.Hopper4Center = (sbyte)_cassettePrinter.Status.Hopper4Center;
-            HopperCal.Hopper4Skew = (sbyte)_cassettePrinter.Status.Hopper4Skew;
+            HopperCal.Hopper4Center = _cassettePrinter.Status.Hopper4Center;
+            HopperCal.Hopper4Skew = _cassettePrinter.Status.Hopper4Skew;
 
             this.Cursor = Cursors.Default;
 
@@ -437,7 +434,7 @@ namespace MedProdToolCassette
             panelExBinOffsetCalibration.Style.BackgroundImage = pass;
         }
 
-        private void buttonX8_Click(object sender, EventArgs e)
+        private void buttonXRobotStrings_Click(object sender, EventArgs e)
         {
             // Set the strings on the robot
             string path = Application.StartupPath + "\\Data\\CassettePrinter";
