@@ -137,8 +137,7 @@ namespace MedProdToolCassette
                 }
                 catch (Exception ex)
                 {
-                    string tmp = ex.Message;
-                    TracerST.Instance.LogError("Reading check file " + file + ": " + tmp);
+                    TracerST.Instance.LogError("Reading check file " + file + ": " + ex.Message);
                     return;
                 }
 

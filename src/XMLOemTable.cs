@@ -46,8 +46,7 @@ namespace MedProdToolCassette
                 }
                 catch (Exception ex)
                 {
-                    string tmp = ex.Message;
-                    TracerST.Instance.LogError("Reading OEM file " + this.file + ": " + tmp);
+                    TracerST.Instance.LogError("Reading OEM file " + this.file + ": " + ex.Message);
                     return;
                 }
 
