@@ -1168,7 +1168,6 @@ namespace MedProdToolCassette
             Thread.Sleep(3000);
             while (true)
             {
-                rc = false;
                 if (Settings.Default.NewMethodForStatus) rc = _cassettePrinter.GetStatus(3, _cassettePrinter);
                 else rc = _cassettePrinter.Refresh(2,100);
                 if (rc)
